@@ -1,8 +1,9 @@
 #!/usr/bin/env bash
 # ./run.sh test   builds the solution and runs the tests.
 # ./run.sh        builds the program and starts it (a spreadsheet program, gnumeric, too).
-# Either way it first installs the Debian packages that are missing and, where there is no
-# display, starts Xvfb on :99 for as long as it runs.
+# Either way it first installs the Debian packages that are missing, builds, and then, for as
+# long as it runs, starts Xvfb on :99 where there is no display, and the SQL Server stand-in
+# (stubs/SqlServer) on the port that src/App.config names.
 set -euo pipefail
 cd "$(dirname "$0")"
 paquetes="mono-devel libmono-system-windows-forms4.0-cil xvfb xdg-utils"
@@ -21,9 +22,14 @@ if [ -z "${DISPLAY:-}" ]; then
 	fi
 	export DISPLAY=:99
 fi
+dotnet build
+dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll 1433 & pids="$pids $!"
+for i in $(seq 150); do
+	(exec 3<>/dev/tcp/localhost/1433) 2>/dev/null && break
+	sleep 0.2
+done
 if [ "${1:-}" = test ]; then
-	dotnet test
+	dotnet test --no-build
 else
-	dotnet build src
 	mono src/bin/Debug/net48/Materias_VecesImpartidasxProfesor.exe
 fi
