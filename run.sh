@@ -23,9 +23,10 @@ if [ -z "${DISPLAY:-}" ]; then
 	export DISPLAY=:99
 fi
 dotnet build
-dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll 1433 & pids="$pids $!"
+puerto=1433   # the port that BaseDatos in src/App.config names
+dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll $puerto & pids="$pids $!"
 for i in $(seq 150); do
-	(exec 3<>/dev/tcp/localhost/1433) 2>/dev/null && break
+	(exec 3<>/dev/tcp/localhost/$puerto) 2>/dev/null && break
 	sleep 0.2
 done
 if [ "${1:-}" = test ]; then
