@@ -299,9 +299,10 @@ namespace Materias_VecesImpartidasxProfesor{
 					this.dataGridViewOpcionesBusqueda.Visible = false;
 				}
 				private void dataGridViewOpcionesBusqueda_SelectionChanged(object sender, EventArgs e){
-					// This only runs while the grid is visible, so selections made while it is
-					// hidden do not overwrite the typed text.
-					if (dataGridViewOpcionesBusqueda.Visible){
+					// This only runs while the grid is visible and has focus, so selections made
+					// while it is hidden, or while dibujaBusqueda refills it as the user types, do
+					// not overwrite the typed text or read a row whose value is not set yet.
+					if (dataGridViewOpcionesBusqueda.Visible && dataGridViewOpcionesBusqueda.Focused){
 						if (dataGridViewOpcionesBusqueda.SelectedRows.Count > 0){
 							textBoxMateria.Text = dataGridViewOpcionesBusqueda.Rows[dataGridViewOpcionesBusqueda.SelectedRows[0].Index].Cells[0].Value.ToString();
 						}
