@@ -211,7 +211,7 @@ namespace Materias_VecesImpartidasxProfesor{
 				/// </summary>
 				private int dibujaBusqueda(){
 					DataRow[] fila = null;
-					String txt = textBoxMateria.Text.ToString().Trim().ToUpper();
+					String txt = textBoxMateria.Text.Trim().ToUpper();
 					if (txt == ""){
 						this.dataGridViewOpcionesBusqueda.Visible = false;
 						return 0;
@@ -341,7 +341,7 @@ namespace Materias_VecesImpartidasxProfesor{
 					String cve = ",";
 					// This needs an exact name match, so typing only part of a name finds no key
 					// and shows the error below.
-					DataRow[] fila = OPCIONES_MATERIAS.Select(" materia = '"+textBoxMateria.Text.ToString().Replace("'","''")+"'");
+					DataRow[] fila = OPCIONES_MATERIAS.Select(" materia = '"+textBoxMateria.Text.Replace("'","''")+"'");
 					// cve is kept as ",k1,k2," so the Contains test detects repeats without
 					// partial matches. For example, keys 12, 12, 7 yield ",12,7,", and after Trim
 					// this becomes "12,7".
@@ -435,9 +435,9 @@ namespace Materias_VecesImpartidasxProfesor{
 			#endregion
 			#region RESTRICCIÓN DE CARACTERES
 				private void textBoxMateria_KeyPress(object sender, KeyPressEventArgs e){
-					// Only letters, digits, space (32) and backspace (8) get through. This also
+					// Only letters, digits, space and backspace get through. This also
 					// keeps quotes out of the Select filters.
-					e.Handled = (!(Char.IsLetter(e.KeyChar)) && !(Char.IsNumber(e.KeyChar)) && !(e.KeyChar == (Char)32) && !(e.KeyChar == (Char)8));
+					e.Handled = (!(Char.IsLetter(e.KeyChar)) && !(Char.IsNumber(e.KeyChar)) && !(e.KeyChar == ' ') && !(e.KeyChar == '\b'));
 				}
 			#endregion
 		#endregion
