@@ -235,8 +235,6 @@ namespace Materias_VecesImpartidasxProfesor{
 								caja_de_texto=nombre_materia;
 							}
 							if (nombre_materia != ""){
-								DataGridViewRow ren = new DataGridViewRow();
-								ren.Height=23;
 								this.dataGridViewOpcionesBusqueda.Rows.Add();
 								this.dataGridViewOpcionesBusqueda.Rows[rn].Cells[0].Value = nombre_materia;
 								rn++;
