@@ -222,17 +222,17 @@ namespace Materias_VecesImpartidasxProfesor{
 					dataGridViewOpcionesBusqueda.Location = new System.Drawing.Point(textBoxMateria.Location.X,textBoxMateria.Location.Y + 25);
 					if (fila.Length > 0){
 						this.dataGridViewOpcionesBusqueda.Rows.Clear();
-						string caja_de_texto = "";
+						string materia_anterior = "";
 						int rn = 0;
 						for (int i = 0; i < fila.Length; i++) {
 							string nombre_materia = "";
 							// A name is skipped only when it equals the name just before it, so
 							// repeats from several plans collapse when they come back adjacent.
-							if (caja_de_texto == fila[i]["materia"].ToString()){
+							if (materia_anterior == fila[i]["materia"].ToString()){
 								nombre_materia = "";
 							}else{
 								nombre_materia = fila[i]["materia"].ToString();
-								caja_de_texto=nombre_materia;
+								materia_anterior=nombre_materia;
 							}
 							if (nombre_materia != ""){
 								this.dataGridViewOpcionesBusqueda.Rows.Add();
