@@ -46,7 +46,7 @@ namespace Materias_VecesImpartidasxProfesor{
 					gr_4 = "D";
 					gr_5 = "P";
 				}else gr_1 = "%";
-				String cadena_tp_1 = " SELECT TOP (100) PERCENT CONVERT(VARCHAR,dbo.PlanesEstudios.clave_plan_estudios) AS clave_plan_estudios"+
+				String txt_consulta = " SELECT TOP (100) PERCENT CONVERT(VARCHAR,dbo.PlanesEstudios.clave_plan_estudios) AS clave_plan_estudios"+
 								 " FROM dbo.PlanesEstudios INNER JOIN dbo.Carreras ON dbo.PlanesEstudios.clave_carrera = dbo.Carreras.clave_carrera"+
 								 " WHERE(dbo.PlanesEstudios.clave_carrera LIKE @carrera) AND("+
 								 "              dbo.Carreras.clave_grado LIKE @gr1 OR"+
@@ -59,7 +59,7 @@ namespace Materias_VecesImpartidasxProfesor{
 				// SqlDataAdapter.Fill appends to the rows already in the table, so it is emptied
 				// first. Otherwise plans from the previous career would pile up.
 				PLANES_ESTUDIOS.Clear();
-				consultaDatos(ref PLANES_ESTUDIOS,cadena_tp_1,
+				consultaDatos(ref PLANES_ESTUDIOS,txt_consulta,
 					new SqlParameter("@carrera",cve_carrera),
 					new SqlParameter("@gr1",gr_1),
 					new SqlParameter("@gr2",gr_2),
@@ -80,10 +80,10 @@ namespace Materias_VecesImpartidasxProfesor{
 		#region LLENADO DE CONTROLES
 			private void cargaCarreras(){
 				comboBoxCarreras.Items.Clear();
-				String cadena_tp_1 = " SELECT TOP (100) PERCENT clave_carrera, nombrecorto"+
+				String txt_consulta = " SELECT TOP (100) PERCENT clave_carrera, nombrecorto"+
 								" FROM dbo.Carreras"+
 								" ORDER BY REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(clave_grado, 'T', '1'), 'L', '2'), 'I', '3'), 'E', '4'), 'M', '5'), 'D', '6'), 'P', '7'), 'N', '8'), clave_carrera ";
-				consultaDatos(ref CARRERAS,cadena_tp_1);
+				consultaDatos(ref CARRERAS,txt_consulta);
 				DataRow renglon_nvo_2 = CARRERAS.NewRow();
 				renglon_nvo_2["clave_carrera"] = "%";
 				renglon_nvo_2["nombrecorto"] = "TODAS";
@@ -127,7 +127,7 @@ namespace Materias_VecesImpartidasxProfesor{
 				// Grouping also by plan and career means one subject can come back in several
 				// rows. dibujaBusqueda and llenaListado rely on the name column "materia" and on
 				// "clave_materia".
-				String cadena_tp_1 = " SELECT      UPPER(dbo.Materias.nombre) AS materia, dbo.MateriasxPlanEstudio.clave_habitat, dbo.Carreras.clave_grado, dbo.Materias.clave_materia"+
+				String txt_consulta = " SELECT      UPPER(dbo.Materias.nombre) AS materia, dbo.MateriasxPlanEstudio.clave_habitat, dbo.Carreras.clave_grado, dbo.Materias.clave_materia"+
 									 " FROM        dbo.Materias INNER JOIN"+
 									 "              dbo.ProfesoresMateriasHorario ON dbo.Materias.clave_materia = dbo.ProfesoresMateriasHorario.clave_materia INNER JOIN"+
 									 "              dbo.MateriasxPlanEstudio ON dbo.Materias.clave_materia = dbo.MateriasxPlanEstudio.clave_materia AND dbo.ProfesoresMateriasHorario.clave_materia = dbo.MateriasxPlanEstudio.clave_materia INNER JOIN"+
@@ -141,7 +141,7 @@ namespace Materias_VecesImpartidasxProfesor{
 									 "               dbo.Carreras.clave_grado LIKE @gr5) AND"+ 
 									 "               (CONVERT(VARCHAR, dbo.MateriasxPlanEstudio.clave_plan_estudios) LIKE @pe) ";
 				OPCIONES_MATERIAS.Clear();
-				consultaDatos(ref OPCIONES_MATERIAS,cadena_tp_1,
+				consultaDatos(ref OPCIONES_MATERIAS,txt_consulta,
 					new SqlParameter("@carrera",cve_carrera),
 					new SqlParameter("@gr1",gr_1),
 					new SqlParameter("@gr2",gr_2),
@@ -384,7 +384,7 @@ namespace Materias_VecesImpartidasxProfesor{
 						parametros.Add(new SqlParameter("@gr3",gr_3));
 						parametros.Add(new SqlParameter("@gr4",gr_4));
 						parametros.Add(new SqlParameter("@gr5",gr_5));
-						String cadena_tp_1 = " SELECT     TOP(100) PERCENT dbo.Materias_ImpartidasPorProfesor.rpe_profesor, dbo.Profesores.apellido_paterno + ' ' + dbo.Profesores.apellido_materno + ' ' + dbo.Profesores.nombre AS nombre_profesor, COUNT(*) AS n_veces_impartida"+
+						String txt_consulta = " SELECT     TOP(100) PERCENT dbo.Materias_ImpartidasPorProfesor.rpe_profesor, dbo.Profesores.apellido_paterno + ' ' + dbo.Profesores.apellido_materno + ' ' + dbo.Profesores.nombre AS nombre_profesor, COUNT(*) AS n_veces_impartida"+
 											 " FROM       dbo.Materias_ImpartidasPorProfesor INNER JOIN"+
 											 " dbo.Profesores ON dbo.Materias_ImpartidasPorProfesor.rpe_profesor = dbo.Profesores.rpe_profesor"+
 											 " WHERE      (dbo.Materias_ImpartidasPorProfesor.clave_materia IN("+lista_claves+")) AND"+
@@ -397,16 +397,16 @@ namespace Materias_VecesImpartidasxProfesor{
 											 "              dbo.Materias_ImpartidasPorProfesor.clave_grado LIKE @gr5)"+
 											 " GROUP BY   dbo.Materias_ImpartidasPorProfesor.rpe_profesor, dbo.Profesores.apellido_paterno + ' ' + dbo.Profesores.apellido_materno + ' ' + dbo.Profesores.nombre, dbo.Profesores.apellido_paterno, dbo.Profesores.apellido_materno, dbo.Profesores.nombre"+
 											 " ORDER BY   n_veces_impartida DESC, dbo.Profesores.apellido_paterno, dbo.Profesores.apellido_materno, dbo.Profesores.nombre ";
-						DataTable datos_1 = new DataTable(); 
-						consultaDatos(ref datos_1,cadena_tp_1,parametros.ToArray());
+						DataTable profesores = new DataTable(); 
+						consultaDatos(ref profesores,txt_consulta,parametros.ToArray());
 						// When the query returns nothing, the previous rows are left in the grid.
-						if (datos_1.Rows.Count > 0){
+						if (profesores.Rows.Count > 0){
 							dataGridViewListado.Rows.Clear();
-							for (int i = 0; i < datos_1.Rows.Count; i++) {	
+							for (int i = 0; i < profesores.Rows.Count; i++) {	
 								dataGridViewListado.Rows.Add();
-								dataGridViewListado.Rows[i].Cells["RPE"].Value = datos_1.Rows[i]["rpe_profesor"].ToString();
-								dataGridViewListado.Rows[i].Cells["PROFESOR"].Value = datos_1.Rows[i]["nombre_profesor"].ToString();
-								dataGridViewListado.Rows[i].Cells["VECES_IMPARTIDA"].Value = datos_1.Rows[i]["n_veces_impartida"].ToString();
+								dataGridViewListado.Rows[i].Cells["RPE"].Value = profesores.Rows[i]["rpe_profesor"].ToString();
+								dataGridViewListado.Rows[i].Cells["PROFESOR"].Value = profesores.Rows[i]["nombre_profesor"].ToString();
+								dataGridViewListado.Rows[i].Cells["VECES_IMPARTIDA"].Value = profesores.Rows[i]["n_veces_impartida"].ToString();
 							}
 						}
 					}else MessageBox.Show("No se pudo encontrar la materia que seleccionaste","ERROR",MessageBoxButtons.OK,MessageBoxIcon.Error);
