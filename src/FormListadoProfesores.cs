@@ -84,20 +84,20 @@ namespace Materias_VecesImpartidasxProfesor{
 								" FROM dbo.Carreras"+
 								" ORDER BY REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(clave_grado, 'T', '1'), 'L', '2'), 'I', '3'), 'E', '4'), 'M', '5'), 'D', '6'), 'P', '7'), 'N', '8'), clave_carrera ";
 				consultaDatos(ref CARRERAS,txt_consulta);
-				DataRow renglon_nvo_2 = CARRERAS.NewRow();
-				renglon_nvo_2["clave_carrera"] = "%";
-				renglon_nvo_2["nombrecorto"] = "TODAS";
-				DataRow renglon_nvo_1 = CARRERAS.NewRow();
-				renglon_nvo_1["clave_carrera"] = "L";
-				renglon_nvo_1["nombrecorto"] = "LIC.";
-				DataRow renglon_nvo_3 = CARRERAS.NewRow();
-				renglon_nvo_3["clave_carrera"] = "P";
-				renglon_nvo_3["nombrecorto"] = "POS.";
+				DataRow renglon_todas = CARRERAS.NewRow();
+				renglon_todas["clave_carrera"] = "%";
+				renglon_todas["nombrecorto"] = "TODAS";
+				DataRow renglon_lic = CARRERAS.NewRow();
+				renglon_lic["clave_carrera"] = "L";
+				renglon_lic["nombrecorto"] = "LIC.";
+				DataRow renglon_pos = CARRERAS.NewRow();
+				renglon_pos["clave_carrera"] = "P";
+				renglon_pos["nombrecorto"] = "POS.";
 				// Inserting at 0 in reverse order leaves the rows as TODAS, LIC., POS., then the
 				// queried careers. Combo index i must stay equal to CARRERAS row i.
-				CARRERAS.Rows.InsertAt(renglon_nvo_3,0);
-				CARRERAS.Rows.InsertAt(renglon_nvo_1,0);
-				CARRERAS.Rows.InsertAt(renglon_nvo_2,0);
+				CARRERAS.Rows.InsertAt(renglon_pos,0);
+				CARRERAS.Rows.InsertAt(renglon_lic,0);
+				CARRERAS.Rows.InsertAt(renglon_todas,0);
 				for (int p = 0; p < CARRERAS.Rows.Count; p++) comboBoxCarreras.Items.Add(CARRERAS.Rows[p]["nombrecorto"].ToString());
 				// This fires comboBoxCarreras_SelectedIndexChanged while CARGANDO_CONTROLES is
 				// still true. The plans and subjects therefore load during Load without the text
