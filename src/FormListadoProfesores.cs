@@ -418,8 +418,8 @@ namespace Materias_VecesImpartidasxProfesor{
 			#endregion
 			#region ENVIAR A EXCEL
 				private void buttonEnviarExcel_Click(object sender, EventArgs e){
-					MandarGridAExcel.FormMandarAExcel a = new MandarGridAExcel.FormMandarAExcel();
-					a.ExportarDatosExcel(dataGridViewListado,"Profesores que han impartido la materia: "+NOMBRE_MATERIA);
+					MandarGridAExcel.FormMandarAExcel exportador = new MandarGridAExcel.FormMandarAExcel();
+					exportador.ExportarDatosExcel(dataGridViewListado,"Profesores que han impartido la materia: "+NOMBRE_MATERIA);
 				}
 			#endregion
 			#region FOCUSED A UN CONTROL
